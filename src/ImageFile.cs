@@ -102,7 +102,7 @@ namespace GeocacheDownloader
             string sensor = _sensor ? "sensor" : string.Empty;
             string marker = _marker.HasValue ? ("marker:" + _marker.Value.Text + " - " + _marker.Value.Color.Name) : string.Empty;
 
-            return _zoom.ToString() + "    " + _type.ToString() + "    " + _format.ToString() + "    " + _size.X + "x" + _size.Y + "    " + mobile + "    " + sensor + marker;
+            return _zoom.ToString() + "    " + _type.ToString() + "    " + _format.ToString() + "    " + _size.X + "x" + _size.Y + "    " + mobile + "    " + sensor + "    " + marker;
         }
     }
 
