@@ -5,13 +5,13 @@ namespace GeocacheDownloader
     [XmlRoot("coord")]
     public class Coordinates
     {
-        private string _long, _lat;
+        private string _lat, _lon;
 
         [XmlAttribute()]
-        public string lat { get { return _long; } set { _long = value; } }
+        public string lat { get { return _lat; } set { _lat = value; } }
 
         [XmlAttribute()]
-        public string lon { get { return _lat; } set { _lat = value; } }
+        public string lon { get { return _lon; } set { _lon = value; } }
     }
 
     public class Cache
